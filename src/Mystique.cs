@@ -874,6 +874,9 @@ namespace Mystique
             switch (current_wipe)
             {
                 case Wipe.Box:
+                case Wipe.Octagon:
+                case Wipe.Horizontal:
+                case Wipe.Vertical:
                     break;
 
                 default:
@@ -885,58 +888,105 @@ namespace Mystique
             int right = limit.Right - current_wipe_index;
             int bottom = limit.Bottom - current_wipe_index;
 
-            // Horizontal line at top
+            // Horizontal and Vertical lines span the whole limit
 
-            Point start = new Point(left, top);
-            Point end = new Point(right + 1, top);
+            if (Wipe.Horizontal == current_wipe)
+            {
+                left = limit.X;
+                right = limit.Right;
+            }
 
-            ControlPaint.DrawReversibleLine(start, end, current_wipe_color);
+            if (Wipe.Vertical == current_wipe)
+            {
+                top = limit.Y;
+                bottom = limit.Bottom;
+            }
+
+            // Octagon cuts the corners off, a little less each step
+
+            int cut = 0;
+
+            if (Wipe.Octagon == current_wipe)
+                cut = Math.Max(0, Math.Min(limit.Width, limit.Height) / 4
+                    - current_wipe_index);
+
+            Point start;
+            Point end;
+
+            if (Wipe.Vertical != current_wipe)
+            {
+                // Horizontal line at top
+
+                start = new Point(left + cut, top);
+                end = new Point(right + 1 - cut, top);
+
+                ControlPaint.DrawReversibleLine(start, end, current_wipe_color);
             
-            if (top == bottom)
-            {
-                NewWipe();
-                return;
+                if (top == bottom)
+                {
+                    NewWipe();
+                    return;
+                }
+
+                // Horizontal line at bottom
+
+                start = new Point(left + cut, bottom);
+                end = new Point(right + 1 - cut, bottom);
+
+                ControlPaint.DrawReversibleLine(start, end, current_wipe_color);
+
+                top += 1;
+
+                if (bottom == top)
+                {
+                    NewWipe();
+                    return;
+                }
             }
 
-            // Horizontal line at bottom
-
-            start = new Point(left, bottom);
-            end = new Point(right + 1, bottom);
-
-            ControlPaint.DrawReversibleLine(start, end, current_wipe_color);
-
-            top += 1;
-
-            if (bottom == top)
+            if (Wipe.Horizontal != current_wipe)
             {
-                NewWipe();
-                return;
+                // Vertical line on left
+
+                start = new Point(left, top + cut);
+                end = new Point(left, bottom - cut);
+
+                ControlPaint.DrawReversibleLine(start, end, current_wipe_color);
+
+                if (left == right)
+                {
+                    NewWipe();
+                    return;
+                }
+
+                // Vertical line on right
+
+                start = new Point(right, top + cut);
+                end = new Point(right, bottom - cut);
+
+                ControlPaint.DrawReversibleLine(start, end, current_wipe_color);
+
+                if ((left + 1) == right)
+                {
+                    NewWipe();
+                    return;
+                }
             }
 
-            // Vertical line on left
+            // 45 degree lines between the ends, corner by corner
 
-            start = new Point(left, top);
-            end = new Point(left, bottom);
-
-            ControlPaint.DrawReversibleLine(start, end, current_wipe_color);
-
-            if (left == right)
+            if (0 < cut)
             {
-                NewWipe();
-                return;
-            }
-
-            // Vertical line on right
-
-            start = new Point(right, top);
-            end = new Point(right, bottom);
-
-            ControlPaint.DrawReversibleLine(start, end, current_wipe_color);
-
-            if ((left + 1) == right)
-            {
-                NewWipe();
-                return;
+                ControlPaint.DrawReversibleLine(new Point(left + cut - 1, top),
+                    new Point(left - 1, top + cut), current_wipe_color);
+                ControlPaint.DrawReversibleLine(new Point(right - cut + 1, top),
+                    new Point(right + 1, top + cut), current_wipe_color);
+                ControlPaint.DrawReversibleLine(
+                    new Point(left + cut - 1, bottom - 1),
+                    new Point(left - 1, bottom - cut - 1), current_wipe_color);
+                ControlPaint.DrawReversibleLine(
+                    new Point(right - cut + 1, bottom - 1),
+                    new Point(right + 1, bottom - cut - 1), current_wipe_color);
             }
 
             current_wipe_index += 1;

@@ -212,6 +212,9 @@ namespace MystiqueTests
 
         [Theory]
         [InlineData(1, "Box")]
+        [InlineData(2, "Octagon")]
+        [InlineData(3, "Vertical")]
+        [InlineData(4, "Horizontal")]
         public void WipeClosesAndTheNextBegins(int item, string wipe)
         {
             var form = Started();
