@@ -222,6 +222,7 @@ namespace Mystique
             // Clear the graphics to the color.
 
             g.Clear(old_wipe_color);
+            g.Dispose();
 
             // Measure the current client area as the limit.
 
