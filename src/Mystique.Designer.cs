@@ -39,7 +39,7 @@ namespace Mystique
                 new System.Windows.Forms.MenuItem();
             this.menuViewInitialize =
                 new System.Windows.Forms.MenuItem();
-            this.menuItem1 =
+            this.menuViewSep1 =
                 new System.Windows.Forms.MenuItem();
             this.menuViewAuto =
                 new System.Windows.Forms.MenuItem();
@@ -130,7 +130,7 @@ namespace Mystique
             this.menuView.Index = 1;
             this.menuView.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.menuViewInitialize,
-            this.menuItem1,
+            this.menuViewSep1,
             this.menuViewAuto,
             this.menuViewCycle,
             this.menuViewPause,
@@ -145,8 +145,8 @@ namespace Mystique
             this.menuViewInitialize.Click +=
                 new System.EventHandler(this.menuViewInitialize_Click);
 
-            this.menuItem1.Index = 1;
-            this.menuItem1.Text = "-";
+            this.menuViewSep1.Index = 1;
+            this.menuViewSep1.Text = "-";
 
             this.menuViewAuto.Checked = true;
             this.menuViewAuto.Index = 2;
@@ -425,7 +425,7 @@ namespace Mystique
         private System.Windows.Forms.MenuItem menuViewPause;
         private System.Windows.Forms.MenuItem menuWipeVertical;
         private System.Windows.Forms.MenuItem menuWipeHorizontal;
-        private System.Windows.Forms.MenuItem menuItem1;
+        private System.Windows.Forms.MenuItem menuViewSep1;
         private System.Windows.Forms.MenuItem menuViewMax;
         private System.Windows.Forms.MenuItem menuViewStop;
     }
